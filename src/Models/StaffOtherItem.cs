@@ -1,0 +1,32 @@
+using System;
+
+namespace TorteZo.Models;
+
+public partial class StaffOtherItem
+{
+    public Guid StaffOtherItemId { get; set; }
+
+    public Guid StaffId { get; set; }
+
+    public byte ItemType { get; set; }
+
+    public string ItemName { get; set; } = null!;
+
+    public decimal Amount { get; set; }
+
+    public Guid CreateUserId { get; set; }
+
+    public string? CreateUserName { get; set; }
+
+    public DateTime CreateTime { get; set; }
+
+    public Guid UpdateUserId { get; set; }
+
+    public string? UpdateUserName { get; set; }
+
+    public DateTime UpdateTime { get; set; }
+
+    public bool IsDelete { get; set; }
+
+    public virtual Staff Staff { get; set; } = null!;
+}
