@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using TorteZo.PelbenoERPDB;
 
 namespace TorteZo.Models;
 

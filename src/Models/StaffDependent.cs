@@ -1,4 +1,5 @@
 using System;
+using TorteZo.PelbenoERPDB;
 
 namespace TorteZo.Models;
 
