@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using System.Reflection.Metadata;
 using URSA_EntityFramework.Interfaces;
 using URSA_EntityFramework.Repository;
 using TorteZo.PelbenoAuthDB;

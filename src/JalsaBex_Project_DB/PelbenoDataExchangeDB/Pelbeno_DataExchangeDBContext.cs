@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using TorteZo.PelbenoDataExchangeDB;
 
 namespace TorteZo.PelbenoDataExchangeDB;
 
